@@ -135,6 +135,7 @@ namespace Color_Transitions
                 trackBar2.Value = Settings.Opacity;
                 trackBar1.Value = Settings.Speed;
                 Current = Settings.Selected;
+                button2.Enabled = Current != 6;
                 checkBox1.Checked = Settings.UseBatteryColor;
                 Color c = Color.FromArgb(Settings.BatteryColor);
                 checkBox3.Checked = Settings.UseBatteryLife;

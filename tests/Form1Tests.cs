@@ -106,6 +106,13 @@ namespace Color_Transitions.Tests
 				Assert.Equal("Glass", tile.DisplayText);
 				Assert.True(tile.IsInUse);
 				Assert.Equal(Color.Blue.ToArgb(), form.ThemeColorData.Colors[0].Color.ToArgb());
+				Call(form, "colorDisplay1_Click", tile, EventArgs.Empty);
+			}
+			// The theme's scheme cannot be edited, also after a restart with its tile selected.
+			using (Form1 form = new Form1())
+			{
+				Assert.Equal(6, form.Current);
+				Assert.False(Get<Button>(form, "button2").Enabled);
 			}
 		}
 
@@ -151,24 +158,30 @@ namespace Color_Transitions.Tests
 		}
 
 		/// <summary>
-		/// Runs drive on the Edit dialog once its modal loop has started, then closes it.
+		/// Runs drive on the dialog of type T once show has opened it and its modal loop runs,
+		/// then closes it.
 		/// </summary>
-		internal static void WhileEditIsOpen(Action show, Action<Func<string, Control>> drive)
+		internal static void WhileOpen<T>(Action show, Action<T> drive) where T : Form
 		{
 			Timer timer = new Timer();
 			timer.Interval = 50;
 			timer.Tick += delegate
 			{
-				Form dialog = Application.OpenForms.OfType<Edit>().FirstOrDefault();
+				T dialog = Application.OpenForms.OfType<T>().FirstOrDefault();
 				if (dialog == null)
 					return;
 				timer.Stop();
-				drive(name => dialog.Controls.Find(name, true)[0]);
-				((Button)dialog.Controls.Find("button3", true)[0]).PerformClick();
+				drive(dialog);
+				dialog.Close();
 			};
 			timer.Start();
 			show();
 			timer.Dispose();
+		}
+
+		internal static T Find<T>(Form dialog, string name) where T : Control
+		{
+			return (T)dialog.Controls.Find(name, true)[0];
 		}
 
 		[Fact]
@@ -178,15 +191,15 @@ namespace Color_Transitions.Tests
 			using (Form1 form = new Form1())
 			{
 				Call(form, "colorDisplay1_Click", Get<ColorDisplay>(form, "colorDisplay2"), EventArgs.Empty);
-				WhileEditIsOpen(() => Call(form, "button2_Click", form, EventArgs.Empty), control =>
+				WhileOpen<Edit>(() => Call(form, "button2_Click", form, EventArgs.Empty), dialog =>
 				{
-					HSBPicker picker = (HSBPicker)control("hsbPicker1");
-					control("textBox1").Text = "Sunset";
+					HSBPicker picker = Find<HSBPicker>(dialog, "hsbPicker1");
+					Find<TextBox>(dialog, "textBox1").Text = "Sunset";
 					picker.Color = new HSBColor(Color.Red);
-					((Button)control("button1")).PerformClick();
+					Find<Button>(dialog, "button1").PerformClick();
 					picker.Color = new HSBColor(Color.Orange);
 					orange = picker.Color.Color;
-					((NumericUpDown)control("numericUpDown1")).Value = 2;
+					Find<NumericUpDown>(dialog, "numericUpDown1").Value = 2;
 				});
 				Assert.Equal("Sunset", Get<ColorDisplay>(form, "colorDisplay2").DisplayText);
 			}
@@ -197,6 +210,16 @@ namespace Color_Transitions.Tests
 				Assert.Equal(new[] { Color.Red.ToArgb(), orange.ToArgb() }, scheme.Colors.Select(s => s.Color.ToArgb()));
 				Assert.Equal(new[] { 1M, 2M }, scheme.Colors.Select(s => s.Length));
 			}
+		}
+
+		[Fact]
+		public void AnErrorOnTheUIThreadIsShownInTheErrorDialog()
+		{
+			Exception error = new InvalidOperationException("broken");
+			MethodInfo handler = typeof(Form1).Assembly.GetType("Color_Transitions.Program").GetMethod("Application_ThreadException", BindingFlags.Static | BindingFlags.NonPublic);
+			string shown = null;
+			WhileOpen<Excp>(() => handler.Invoke(null, new object[] { null, new System.Threading.ThreadExceptionEventArgs(error) }), dialog => shown = dialog.textBox1.Text);
+			Assert.Equal(error.ToString(), shown);
 		}
 	}
 }

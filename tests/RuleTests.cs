@@ -53,10 +53,10 @@ namespace Color_Transitions.Tests
 			scheme.Transform = new ColorTransform(Color.Red, Color.Blue, 5);
 			scheme.TransformReal = new ColorTransform(Color.Red, Color.Blue, 5);
 
-			Form1Tests.WhileEditIsOpen(() => Edit.Show(scheme), control =>
+			Form1Tests.WhileOpen<Edit>(() => Edit.Show(scheme), dialog =>
 			{
 				for (int i = 0; i < 3; i++)
-					((Button)control("button2")).PerformClick();
+					Form1Tests.Find<Button>(dialog, "button2").PerformClick();
 			});
 			Assert.Single(scheme.Colors);
 			Assert.Equal(0, scheme.CurrentState);

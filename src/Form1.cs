@@ -45,7 +45,7 @@ namespace Color_Transitions
 
             GetCurrentThemeName(dllname, 260, color, 260, size, 260);
 
-            string file = dllname.ToString().Substring(0,dllname.ToString().LastIndexOf(".")) + "_" + color.ToString() + ".xml";
+            string file = Path.ChangeExtension(dllname.ToString(), null) + "_" + color.ToString() + ".xml";
 
             if (File.Exists(file))
             {

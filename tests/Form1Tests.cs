@@ -6,6 +6,7 @@ namespace Color_Transitions.Tests
 	using System.IO;
 	using System.Linq;
 	using System.Reflection;
+	using System.Runtime.InteropServices;
 	using System.Windows.Forms;
 	using Xunit;
 
@@ -86,6 +87,9 @@ namespace Color_Transitions.Tests
 			}
 		}
 
+		[DllImport("libc")]
+		private static extern int setenv(string name, string value, int overwrite);
+
 		[Fact]
 		public void ThemeTileReadsTheThemesSchemeAndIsGreyWithoutOne()
 		{
@@ -97,6 +101,17 @@ namespace Color_Transitions.Tests
 				Assert.False(tile.IsInUse);
 				Call(form, "timer1_Tick", form, EventArgs.Empty);
 				Assert.Equal(Color.Gainsboro.ToArgb(), tile.DisplayColor.ToArgb());
+			}
+			// With no visual style, the theme name is empty.
+			setenv("COLOR_TRANSITIONS_THEME", "", 1);
+			try
+			{
+				using (Form1 form = new Form1())
+					Assert.Equal("n/a", Get<ColorDisplay>(form, "colorDisplay7").DisplayText);
+			}
+			finally
+			{
+				Environment.SetEnvironmentVariable("COLOR_TRANSITIONS_THEME", null);
 			}
 
 			File.WriteAllText("Aero_NormalColor.xml", "<FadeData><Name>Glass</Name><Colors><ColorState><Length>1</Length><Color>-16776961</Color></ColorState></Colors></FadeData>");

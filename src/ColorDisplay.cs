@@ -34,6 +34,7 @@ namespace Color_Transitions
 			if (disposing && (components != null))
 			{
 				components.Dispose();
+				ia.Dispose();
 			}
 			base.Dispose(disposing);
 		}
@@ -92,16 +93,20 @@ namespace Color_Transitions
 			e.Graphics.Clear(Color.White);
 			// MinimumSize and MaximumSize pin the width to 70, so the centering offset is normally
 			// 0.
-			e.Graphics.FillRectangle(new SolidBrush(_color), new Rectangle((Width - 70) / 2, 0, 70, 94));
+			using (SolidBrush brush = new SolidBrush(_color))
+				e.Graphics.FillRectangle(brush, new Rectangle((Width - 70) / 2, 0, 70, 94));
 			// Press takes priority over Selected, and the fading hover overlay is drawn only when
 			// neither applies.
 			if (CurrentState == MouseState.Press)
-				e.Graphics.DrawImage(Resources.cP, (Width - 70) / 2, 0, 70, 94);
+				using (Bitmap image = Resources.cP)
+					e.Graphics.DrawImage(image, (Width - 70) / 2, 0, 70, 94);
 			else if (_selected)
-				e.Graphics.DrawImage(Resources.cD, (Width - 70) / 2, 0, 70, 94);
+				using (Bitmap image = Resources.cD)
+					e.Graphics.DrawImage(image, (Width - 70) / 2, 0, 70, 94);
 			else
 			{
-				e.Graphics.DrawImage(Resources.cN, (Width - 70) / 2, 0, 70, 94);
+				using (Bitmap image = Resources.cN)
+					e.Graphics.DrawImage(image, (Width - 70) / 2, 0, 70, 94);
 				// Timer steps overshoot the ends. Falling from 1 by 0.06 gives about -0.02 after
 				// 17 ticks, so the value is clamped before use.
 				if (opaq > 1)
@@ -114,13 +119,15 @@ namespace Color_Transitions
 					// transparent.
 					cm.Matrix33 = opaq;
 					ia.SetColorMatrix(cm);
-					e.Graphics.DrawImage(Resources.cH, new Rectangle((Width - 70) / 2, 0, 70, 94), 0, 0, 70, 94, GraphicsUnit.Pixel, ia);
+					using (Bitmap image = Resources.cH)
+						e.Graphics.DrawImage(image, new Rectangle((Width - 70) / 2, 0, 70, 94), 0, 0, 70, 94, GraphicsUnit.Pixel, ia);
 				}
 			}
-			if (IsInUse)
-				e.Graphics.DrawString(_text ?? "", new Font("Segoe UI", 9.0f, FontStyle.Regular), new SolidBrush(Color.Black), new RectangleF(0, 70, Width, 20), sff);
-			else
-				e.Graphics.DrawString(_text ?? "", new Font("Segoe UI", 9.0f, FontStyle.Regular), new SolidBrush(Color.Gray), new RectangleF(0, 70, Width, 20), sff);
+			using (Font font = new Font("Segoe UI", 9.0f, FontStyle.Regular))
+				if (IsInUse)
+					e.Graphics.DrawString(_text ?? "", font, Brushes.Black, new RectangleF(0, 70, Width, 20), sff);
+				else
+					e.Graphics.DrawString(_text ?? "", font, Brushes.Gray, new RectangleF(0, 70, Width, 20), sff);
 		}
 
 		public bool IsInUse
@@ -132,6 +139,7 @@ namespace Color_Transitions
 			set
 			{
 				_IsInUse = value;
+				this.Invalidate();
 			}
 		}
 

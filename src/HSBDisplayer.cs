@@ -121,7 +121,9 @@ namespace Color_Transitions
 					t.LineAlignment = StringAlignment.Center;
 					// The sample text is drawn first so the gradient, running from alpha 50 to
 					// 255, lets it show through on the left and covers it toward the right.
-					e.Graphics.DrawString("The quick brown fox jumps over the lazy dog's back.", new Font("Segoe UI", 10.0f, FontStyle.Regular), new SolidBrush(Color.Black), r, t);
+					using (Font font = new Font("Segoe UI", 10.0f, FontStyle.Regular))
+						e.Graphics.DrawString("The quick brown fox jumps over the lazy dog's back.", font, Brushes.Black, r, t);
+					t.Dispose();
 					bg = new LinearGradientBrush(r, new HSBColor(50, _h, _s, _b).Color, new HSBColor(255, _h, _s, _b).Color, LinearGradientMode.Horizontal);
 					break;
 				case Mode.B:
@@ -143,11 +145,12 @@ namespace Color_Transitions
 					break;
 			}
 			e.Graphics.FillRectangle(bg, r);
+			bg.Dispose();
 			// DrawRectangle reaches one pixel past Width and Height, so both are shrunk by one to
 			// keep the border inside.
 			r.Width--;
 			r.Height--;
-			e.Graphics.DrawRectangle(new Pen(Color.Black), r);
+			e.Graphics.DrawRectangle(Pens.Black, r);
 		}
 	}
 }

@@ -15,7 +15,7 @@ namespace Color_Transitions
 	{
 		private System.ComponentModel.IContainer components;
 		private Timer timer1;
-		private static StringFormat sff;
+		private static StringFormat captionFormat;
 		private bool IsMouseHovering = false;
 		private string _text;
 		private bool _selected = false;
@@ -75,11 +75,11 @@ namespace Color_Transitions
 			this.DoubleBuffered = true;
 			// The StringFormat is static and shared by every tile, so only the first instance
 			// builds it.
-			if (sff == null)
+			if (captionFormat == null)
 			{
-				sff = new StringFormat();
-				sff.LineAlignment = StringAlignment.Center;
-				sff.Alignment = StringAlignment.Center;
+				captionFormat = new StringFormat();
+				captionFormat.LineAlignment = StringAlignment.Center;
+				captionFormat.Alignment = StringAlignment.Center;
 			}
 		}
 
@@ -125,9 +125,9 @@ namespace Color_Transitions
 			}
 			using (Font font = new Font("Segoe UI", 9.0f, FontStyle.Regular))
 				if (IsInUse)
-					e.Graphics.DrawString(_text ?? "", font, Brushes.Black, new RectangleF(0, 70, Width, 20), sff);
+					e.Graphics.DrawString(_text ?? "", font, Brushes.Black, new RectangleF(0, 70, Width, 20), captionFormat);
 				else
-					e.Graphics.DrawString(_text ?? "", font, Brushes.Gray, new RectangleF(0, 70, Width, 20), sff);
+					e.Graphics.DrawString(_text ?? "", font, Brushes.Gray, new RectangleF(0, 70, Width, 20), captionFormat);
 		}
 
 		public bool IsInUse

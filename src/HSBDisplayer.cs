@@ -116,14 +116,14 @@ namespace Color_Transitions
 			switch (_modeOfOperation)
 			{
 				case Mode.A:
-					StringFormat t = new StringFormat();
-					t.Alignment = StringAlignment.Center;
-					t.LineAlignment = StringAlignment.Center;
+					StringFormat format = new StringFormat();
+					format.Alignment = StringAlignment.Center;
+					format.LineAlignment = StringAlignment.Center;
 					// The sample text is drawn first so the gradient, running from alpha 50 to
 					// 255, lets it show through on the left and covers it toward the right.
 					using (Font font = new Font("Segoe UI", 10.0f, FontStyle.Regular))
-						e.Graphics.DrawString("The quick brown fox jumps over the lazy dog's back.", font, Brushes.Black, r, t);
-					t.Dispose();
+						e.Graphics.DrawString("The quick brown fox jumps over the lazy dog's back.", font, Brushes.Black, r, format);
+					format.Dispose();
 					bg = new LinearGradientBrush(r, new HSBColor(50, _h, _s, _b).Color, new HSBColor(255, _h, _s, _b).Color, LinearGradientMode.Horizontal);
 					break;
 				case Mode.B:
@@ -136,12 +136,12 @@ namespace Color_Transitions
 				// 255, so the strip spans the whole 0-255 hue scale.
 				default:
 					bg = new LinearGradientBrush(r, Color.White, Color.White, LinearGradientMode.Horizontal);
-					ColorBlend c = new ColorBlend(7);
+					ColorBlend blend = new ColorBlend(7);
 					for (int i = 0; i < 7; i++)
-						c.Positions[i] = i / 6.0f;
+						blend.Positions[i] = i / 6.0f;
 					for (int h = 0; h < 7; h++)
-						c.Colors[h] = new HSBColor(255, h * 255 / 6.0f, _s, _b).Color;
-					bg.InterpolationColors = c;
+						blend.Colors[h] = new HSBColor(255, h * 255 / 6.0f, _s, _b).Color;
+					bg.InterpolationColors = blend;
 					break;
 			}
 			e.Graphics.FillRectangle(bg, r);

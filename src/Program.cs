@@ -6,7 +6,7 @@ namespace Color_Transitions
 
 	internal static class Program
 	{
-		static NotifyIcon nf;
+		static NotifyIcon notifyIcon;
 		public static Form1 frm;
 		/// <summary>
 		/// The main entry point for the application.
@@ -19,11 +19,11 @@ namespace Color_Transitions
 			Application.ThreadException += new ThreadExceptionEventHandler(Application_ThreadException);
 			Application.EnableVisualStyles();
 			Application.SetCompatibleTextRenderingDefault(false);
-			nf = new NotifyIcon();
+			notifyIcon = new NotifyIcon();
 			frm = new Form1();
-			nf.Icon = frm.Icon;
-			nf.Visible = true;
-			nf.DoubleClick += new EventHandler(nf_DoubleClick);
+			notifyIcon.Icon = frm.Icon;
+			notifyIcon.Visible = true;
+			notifyIcon.DoubleClick += new EventHandler(notifyIcon_DoubleClick);
 			Application.ApplicationExit += new EventHandler(Application_ApplicationExit);
 			// There is no main form here, so closing Form1 does not end the message loop.
 			Application.Run();
@@ -32,7 +32,7 @@ namespace Color_Transitions
 		private static void Application_ApplicationExit(object sender, EventArgs e)
 		{
 			// The tray icon is hidden on exit so it does not linger in the notification area.
-			nf.Visible = false;
+			notifyIcon.Visible = false;
 		}
 
 		private static void Application_ThreadException(object sender, ThreadExceptionEventArgs e)
@@ -42,7 +42,7 @@ namespace Color_Transitions
 			ex.ShowDialog();
 		}
 
-		private static void nf_DoubleClick(object sender, EventArgs e)
+		private static void notifyIcon_DoubleClick(object sender, EventArgs e)
 		{
 			frm.Show();
 		}

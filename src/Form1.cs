@@ -49,13 +49,11 @@ namespace Color_Transitions
 
             if (File.Exists(file))
             {
-                string s = File.ReadAllText(file);
-
                 XmlSerializer parser = new XmlSerializer(typeof(FadeData));
-                ThemeColorData = (FadeData)parser.Deserialize(XmlReader.Create(new StringReader(s), new XmlReaderSettings { DtdProcessing = DtdProcessing.Ignore, XmlResolver = null }));
+                ThemeColorData = (FadeData)parser.Deserialize(XmlReader.Create(new StringReader(File.ReadAllText(file)), new XmlReaderSettings { DtdProcessing = DtdProcessing.Ignore, XmlResolver = null }));
             }
 
-            colorDisplay7.IsInUse = !(ThemeColorData == null);
+            colorDisplay7.IsInUse = ThemeColorData != null;
         }
         
         #endregion
@@ -118,9 +116,9 @@ namespace Color_Transitions
             Settings.UseBatteryLife = checkBox3.Checked;
             
             XmlSerializer writer = new XmlSerializer(typeof(VSettings));
-            StringWriter file = new StringWriter();
-            writer.Serialize(file, Settings);
-            File.WriteAllText("colors.xml", file.ToString());
+            StringWriter xml = new StringWriter();
+            writer.Serialize(xml, Settings);
+            File.WriteAllText("colors.xml", xml.ToString());
         }
 
         private void LoadSettings()
@@ -137,9 +135,8 @@ namespace Color_Transitions
                 Current = Settings.Selected;
                 button2.Enabled = Current != 6;
                 checkBox1.Checked = Settings.UseBatteryColor;
-                Color c = Color.FromArgb(Settings.BatteryColor);
                 checkBox3.Checked = Settings.UseBatteryLife;
-                hsbPicker1.Color = new HSBColor(c);
+                hsbPicker1.Color = new HSBColor(Color.FromArgb(Settings.BatteryColor));
                 foreach (Control p in this.Controls)
                 {
                     if (p is ColorDisplay)
@@ -176,7 +173,7 @@ namespace Color_Transitions
                 return;
             }
 
-            int steps = (int)(FD.Colors[FD.CurrentState].Length * (decimal)(trackBar1.Maximum - trackBar1.Value + 3));
+            int steps = (int)(FD.Colors[FD.CurrentState].Length * (trackBar1.Maximum - trackBar1.Value + 3));
 
             if (steps < 5)
                 steps = 5;
@@ -209,7 +206,7 @@ namespace Color_Transitions
             if (Editting)
                 return;
 
-            int steps = (int)Math.Ceiling(FD.Colors[FD.CurrentStateR].Length * 7 * (decimal)(trackBar1.Maximum - trackBar1.Value + 1));
+            int steps = (int)Math.Ceiling(FD.Colors[FD.CurrentStateR].Length * 7 * (trackBar1.Maximum - trackBar1.Value + 1));
 
             if (FD.TransformReal == null)
                 FD.TransformReal = new ColorTransform(FD.Colors[((FD.CurrentStateR - 1) >= 0) ? FD.CurrentStateR - 1 : FD.Colors.Count - 1].Color, FD.Colors[FD.CurrentStateR].Color, steps);
@@ -235,15 +232,14 @@ namespace Color_Transitions
                     Color c = Color.FromArgb(255, FD.TransformReal.GetColor());
 
                     DwmpSetColorization((uint)(c.ToArgb()), false, 0);
-                    LastColorSet = Color.FromArgb(255, FD.TransformReal.GetColor());
+                    LastColorSet = c;
                 }
                 else
                 {
-                    Color d = FD.TransformReal.GetColor();
-                    Color c = Color.FromArgb((int)(d.A * ((Decimal)trackBar2.Value / (Decimal)trackBar2.Maximum)), FD.TransformReal.GetColor());
+                    Color c = Color.FromArgb((int)(FD.TransformReal.GetColor().A * ((decimal)trackBar2.Value / trackBar2.Maximum)), FD.TransformReal.GetColor());
 
                     DwmpSetColorization((uint)(c.ToArgb()), false, 0);
-                    LastColorSet = Color.FromArgb((int)(FD.TransformReal.GetColor().A * ((Decimal)trackBar2.Value / (Decimal)trackBar2.Maximum)), FD.TransformReal.GetColor());
+                    LastColorSet = c;
                 }
             }
         }

@@ -11,7 +11,7 @@ namespace Color_Transitions.Tests
 	using Xunit;
 
 	/// <summary>
-	/// The jobs of the main window, driven through Form1 as Program builds it. Each test runs in
+	/// What the main window does, driven through Form1 as Program builds it. Each test runs in
 	/// a folder of its own, where Form1 keeps colors.xml and the uxtheme stand-in names
 	/// Aero.msstyles.
 	/// </summary>

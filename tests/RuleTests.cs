@@ -5,7 +5,7 @@ namespace Color_Transitions.Tests
 	using Xunit;
 
 	/// <summary>
-	/// The rules that the jobs rest on.
+	/// The rules that the main window rests on.
 	/// </summary>
 	public class RuleTests
 	{
